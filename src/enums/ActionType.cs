@@ -1,0 +1,11 @@
+namespace draranor.enums
+{
+    public enum ActionType
+    {
+        PERMANENT ,
+        RECYCLE_BIN,
+        MOVE,
+        COPY
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace draranor.enums
+{
+    public enum CompareType
+    {
+        GREATER,
+        LESS
+    }
+}

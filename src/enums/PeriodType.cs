@@ -1,0 +1,7 @@
+namespace draranor.enums
+{
+    public enum PeriodType
+    {
+        SECOND , MINUTE , HOUR , DAY, MONTH , YEAR 
+    }
+}

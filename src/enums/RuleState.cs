@@ -1,0 +1,7 @@
+namespace draranor.enums
+{
+    public enum RuleState
+    {
+        NOT_STARTED , RUNNING , FINISHED , WAITING 
+    }
+}
