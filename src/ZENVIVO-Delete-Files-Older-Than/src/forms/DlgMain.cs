@@ -16,6 +16,15 @@ namespace draranor
     {
         #region constants
 
+        /// <summary>
+        /// rule image index in the image list
+        /// </summary>
+        private enum RULE_STATUS
+        {
+            ENABLED = 0,
+            DISABLED = 1
+        }
+
         #endregion
 
         #region fields
