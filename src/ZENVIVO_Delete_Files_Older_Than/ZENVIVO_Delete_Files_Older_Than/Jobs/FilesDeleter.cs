@@ -76,10 +76,10 @@ namespace draranor
                             switch (it.MatchType)
                             {
                                 case enums.PatternMatchType.EXACT:
-                                    pattern += String.Format(@"({0})", escaped);
+                                    pattern += String.Format(@"^({0})$", escaped);
                                     break;
                                 case enums.PatternMatchType.WILDCARS:
-                                    pattern += String.Format(@"({0})",
+                                    pattern += String.Format(@"^({0})$",
                                         escaped
                                         .Replace("\\*", ".*")
                                         .Replace("\\?", ".?")
