@@ -77,7 +77,7 @@ namespace draranor {
 			string[] array = foldersPaths.Split(new char[] { ';' });
 			foreach (string path in array) {
 				if (!string.IsNullOrEmpty(path.Trim())) {
-					FolderDesc desc = new FolderDesc(path, recur, empty);
+					FolderDesc desc = new FolderDesc(path.Trim(), recur, empty);
 					ListViewItem item = new ListViewItem();
 					item.Tag = desc;
 					item.Text = desc.IncludeSubFolders ? "Yes" : "No";
