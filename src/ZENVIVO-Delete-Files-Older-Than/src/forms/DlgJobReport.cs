@@ -36,7 +36,7 @@ namespace draranor
                         rd.Hidden ? "Yes" : "No",
                         rd.System ? "Yes" : "No",
                         rd.SourcePath,
-                        rd.DestinationPath,
+                        rd.DestinationPath ?? string.Empty,
                         rd.Status });
                     wndListFiles.Items.Add(lvi);
                 }
