@@ -27,6 +27,7 @@ namespace draranor.tests
 
         public void Dispose()
         {
+            Ui.Guard();
             foreach (var form in Application.OpenForms.OfType<DlgMain>().ToList())
                 form.Close();
             Ui.AssertAllAnswered();
@@ -318,17 +319,22 @@ namespace draranor.tests
             rule.Action.Type = enums.ActionType.COPY;
             rule.Action.DirPath = Fx.NewDir();
             var main = Open(rule);
-            Select(Rules(main), 0);
-            Ui.Answer(DialogResult.OK, "demo mode");
-            Ui.Call(main, "OnButtonRun_Click");
-            Ui.WaitFor(() => Jobs(main).Items[0].SubItems[1].Text == "Running...");
-
-            Ui.Answer(DialogResult.OK, "There are still working jobs. Stop them before exit.");
-            main.Close();
-            Ui.AssertAllAnswered();
-            Assert.True(main.Visible);
-
-            File.WriteAllText(pipe, "x");
+            try
+            {
+                Select(Rules(main), 0);
+                Ui.Answer(DialogResult.OK, "demo mode");
+                Ui.Call(main, "OnButtonRun_Click");
+                Ui.WaitFor(() => Jobs(main).Items[0].SubItems[1].Text == "Running...");
+                Ui.Answer(DialogResult.OK, "There are still working jobs. Stop them before exit.");
+                main.Close();
+                Ui.AssertAllAnswered();
+                Assert.True(main.Visible);
+            }
+            finally
+            {
+                // by another process: Mono refuses a second open of the pipe as a sharing violation
+                System.Diagnostics.Process.Start("sh", "-c 'echo x > " + pipe + "'");
+            }
             Ui.WaitFor(() => Jobs(main).Items[0].SubItems[1].Text == "Finished");
             main.Close();
             Assert.False(main.Visible);

@@ -46,7 +46,14 @@ namespace draranor.tests
         {
             // what an act expects comes before what the acts around it expect next
             expected.Insert(expected.Count - outer, new KeyValuePair<Type, Action<Form>>(type, act));
-            // one timer an expectation: a timer does not tick again while its handler waits on a dialog
+            Guard();
+        }
+
+        /// <summary>
+        /// watches the windows: one timer an expectation, as a timer does not tick again while its handler waits on a dialog
+        /// </summary>
+        public static void Guard()
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += OnTick;
             timer.Start();
