@@ -86,7 +86,6 @@ namespace draranor.tests
             var ji = Fx.Run(rule);
 
             var zip = Directory.GetFiles(dest).Single();
-            Assert.Equal(dateStamp, Path.GetFileName(zip) != "pack.zip");
             Assert.Matches(dateStamp ? @"^pack-\d{14}\.zip$" : "^pack.zip$", Path.GetFileName(zip));
             Assert.Empty(Directory.GetDirectories(dest));
             Assert.Empty(Directory.GetFiles(dir, "*", SearchOption.AllDirectories));
