@@ -840,6 +840,8 @@ namespace draranor
                         {
                             AddNewRuleListItem(rule);
                         }
+
+                        SaveSettings();
                     }
 
                     MessageBox.Show("Rules imported successfully.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
