@@ -199,6 +199,34 @@ namespace draranor.tests
         }
 
         [Fact]
+        public void ImportedRulesReplaceTheListAndAreSaved()
+        {
+            var imported = new SettingsDesc();
+            imported.Rules.Add(Fx.Rule(dir));
+            imported.Rules.Add(Fx.Rule(dir));
+            imported.Rules[0].Name = "ImportedOne";
+            imported.Rules[1].Name = "ImportedTwo";
+            imported.Rules[1].Active = false;
+            var path = Path.Combine(dir, "rules.xml");
+            new SettingsWriter(path, DEFS.APP_VERSION, imported).Proceed();
+            var main = Open(Fx.Rule(dir));
+            // Mono's open-file dialog: its form's owner holds the file name box and the Open button
+            Ui.Expect(typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic), f =>
+            {
+                var dlg = Ui.Get<FileDialog>(f, "owner");
+                Ui.Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
+                Ui.Get<Button>(dlg, "openSaveButton").PerformClick();
+            });
+            Ui.Answer(DialogResult.OK, "Rules imported successfully.");
+
+            Ui.Call(main, "OnButtonImportRules_Click");
+
+            Ui.AssertAllAnswered();
+            Assert.Equal(new[] { "Enabled ImportedOne", "Disabled ImportedTwo" }, Rules(main).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
+            Assert.Equal(new[] { "ImportedOne True", "ImportedTwo False" }, Saved().Rules.Select(r => r.Name + " " + r.Active));
+        }
+
+        [Fact]
         public void RunSelectedEnabledRulesAsJobsAndShowTheReport()
         {
             Fx.File(dir, "a/old.txt", TimeSpan.FromDays(40));

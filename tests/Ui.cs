@@ -42,7 +42,7 @@ namespace draranor.tests
             });
         }
 
-        static void Expect(Type type, Action<Form> act)
+        public static void Expect(Type type, Action<Form> act)
         {
             // what an act expects comes before what the acts around it expect next
             expected.Insert(expected.Count - outer, new KeyValuePair<Type, Action<Form>>(type, act));
