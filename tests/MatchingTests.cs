@@ -45,7 +45,7 @@ namespace draranor.tests
         [Fact]
         public void ByPatternsExactAndWildcardsMatchTheWholeName()
         {
-            foreach (var name in new[] { "readme.txt", "README.TXT.bak", "old_readme.txt", "a.zip", "a.zip.txt", "b1.log", "b12.log" })
+            foreach (var name in new[] { "readme.txt", "README.TXT.bak", "old_readme.txt", "a.zip", "a.zip.txt", "b.log", "b1.log", "b12.log" })
                 Fx.File(dir, name);
             var rule = Fx.Rule(dir);
             rule.Filenames.MatchType = FilenamesMatchType.BY_PATTERN;
@@ -74,6 +74,18 @@ namespace draranor.tests
             Assert.Equal("old", Fx.Handled(Fx.Run(rule)));
             rule.Time.OlderNewerType = OlderNewerType.NEWER;
             Assert.Equal("new", Fx.Handled(Fx.Run(rule)));
+        }
+
+        [Fact]
+        public void AFileIsOlderOnlyOnceItHasReachedTheWholePeriod()
+        {
+            Fx.File(dir, "almost", TimeSpan.FromDays(1.6));
+            var rule = Fx.Rule(dir);
+            rule.Time.PeriodValue = 2;
+
+            Assert.Equal("", Fx.Handled(Fx.Run(rule)));
+            rule.Time.OlderNewerType = OlderNewerType.NEWER;
+            Assert.Equal("almost", Fx.Handled(Fx.Run(rule)));
         }
 
         [Fact]

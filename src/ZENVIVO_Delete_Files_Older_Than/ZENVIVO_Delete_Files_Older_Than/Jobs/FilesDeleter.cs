@@ -82,7 +82,7 @@ namespace draranor
                                     pattern += String.Format(@"^({0})$",
                                         escaped
                                         .Replace("\\*", ".*")
-                                        .Replace("\\?", ".?")
+                                        .Replace("\\?", ".")
                                         );
                                     break;
                             }
@@ -613,28 +613,28 @@ namespace draranor
             {
                 case enums.PeriodType.SECOND:
                     log.Info("PeriodType.SECOND");
-                    valueToCmp = Convert.ToInt32(pom.TotalSeconds);
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalSeconds));
                     break;
                 case enums.PeriodType.MINUTE:
                     log.Info("PeriodType.MINUTE");
-                    valueToCmp = Convert.ToInt32(pom.TotalMinutes);
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalMinutes));
                     break;
                 case enums.PeriodType.HOUR:
                     log.Info("PeriodType.HOUR");
-                    valueToCmp = Convert.ToInt32(pom.TotalHours);
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalHours));
                     break;
                 case enums.PeriodType.DAY:
                 default:
                     log.Info("PeriodType.DAY");
-                    valueToCmp = Convert.ToInt32(pom.TotalDays);
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays));
                     break;
                 case enums.PeriodType.MONTH:
                     log.Info("PeriodType.MONTH");
-                    valueToCmp = Convert.ToInt32(pom.TotalDays / 30);
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays / 30));
                     break;
                 case enums.PeriodType.YEAR:
                     log.Info("PeriodType.YEAR");
-                    valueToCmp = Convert.ToInt32(pom.TotalDays / (365));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays / (365)));
                     break;
             }
             log.Info("value to cmp: [{0}]", valueToCmp);
