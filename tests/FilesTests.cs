@@ -93,15 +93,21 @@ namespace draranor.tests
         {
             Fx.File(dir, "a.txt", TimeSpan.FromDays(3), 10);
             new FileInfo(Fx.File(dir, "b.txt")).IsReadOnly = true;
+            Fx.File(dir, "c,d.txt");
             var rule = Fx.Rule(dir);
             rule.Filenames.DeleteReadOnly = false;
+            // commas in the names and paths stay inside their columns
+            rule.Action.Type = ActionType.MOVE;
+            rule.Action.DirPath = dir + ",moved";
             var ji = Fx.Run(rule);
             var path = Path.Combine(dir, "report.csv");
 
             ReportExporterImporter.ExportToCSV(path, ji);
             var read = ReportExporterImporter.ImportFromCSV(path);
+            // and the report is no longer held open
+            File.Open(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
 
-            Assert.Equal(2, read.Files.Count);
+            Assert.Equal(3, read.Files.Count);
             Func<ResultDesc, string> text = f => string.Join("|", f.Name, f.Size, f.CreateTime.ToString("s"), f.ModificationTime.ToString("s"),
                 f.AccessTime.ToString("s"), f.ReadOnly, f.Hidden, f.System, f.SourcePath, f.DestinationPath ?? "", f.Status);
             Assert.Equal(ji.Report.Files.Select(text), read.Files.Select(text));
