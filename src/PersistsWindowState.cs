@@ -92,8 +92,10 @@ namespace draranor
 
             Width = (int) key.GetValue(formName + "_width", (int) Form.Size.Width);
             Height = (int) key.GetValue(formName + "_height", (int) Form.Size.Height);
+            key.Close();
 
             lockApiCall = true;
+            Form.Size = new Size(Width, Height);
         }
 
         /// <summary>
@@ -105,6 +107,11 @@ namespace draranor
         {
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 return;
+
+            string formName = Form.GetType().Name;
+
+            Store(formName + "_width", Width);
+            Store(formName + "_height", Height);
         }
 
         /// <summary>
@@ -114,8 +121,8 @@ namespace draranor
         /// <param name="value"></param>
         public void Store(string key, object value)
         {
-            RegistryKey rkey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
-            rkey.SetValue(key, value);
+            using (RegistryKey rkey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT"))
+                rkey.SetValue(key, value);
         }
         /// <summary>
         /// load some object
@@ -125,8 +132,8 @@ namespace draranor
         /// <returns></returns>
         public object Load(string key, object def)
         {
-            RegistryKey rkey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
-            return rkey.GetValue(key, def);
+            using (RegistryKey rkey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT"))
+                return rkey.GetValue(key, def);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using draranor.desc;
@@ -313,6 +314,7 @@ namespace draranor.tests
             var split = Ui.Get<SplitContainer>(main, "wndSplitContainer");
             Ui.Key(main, Keys.Alt | Keys.V);
             Assert.Equal(Orientation.Vertical, split.Orientation);
+            main.Size = new Size(900, 600);
             split.SplitterDistance = 300;
             main.Close();
             Assert.True(File.Exists(Fx.DataPath("jobs.xml")));
@@ -322,6 +324,7 @@ namespace draranor.tests
             split = Ui.Get<SplitContainer>(main, "wndSplitContainer");
             Assert.Equal(Orientation.Vertical, split.Orientation);
             Assert.Equal(300, split.SplitterDistance);
+            Assert.Equal(new Size(900, 600), main.Size);
             var job = Jobs(main).Items.Cast<ListViewItem>().Single();
             Assert.Equal(new[] { "Finished", "1/1" }, new[] { job.SubItems[1].Text, job.SubItems[4].Text });
             Select(Jobs(main), 0);
