@@ -571,7 +571,7 @@ namespace draranor {
 
 		private void OnListFilePattern_MouseUp(object sender, MouseEventArgs e) {
 			try {
-				UpdateFoldersControlsState(null, EventArgs.Empty);
+				UpdateFilesControlsState(null, EventArgs.Empty);
 			} catch (Exception ex) {
 				log.ErrorException("OnListFilePattern_MouseUp", ex);
 			}
@@ -649,12 +649,12 @@ namespace draranor {
 					e.Cancel = true;
 					return;
 				}
-				if (string.IsNullOrEmpty(wndTextNumOfX.Text.Trim())) {
+				if (!int.TryParse(wndTextNumOfX.Text.Trim(), out _)) {
 					MessageBox.Show("Please define files older than value.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					e.Cancel = true;
 					return;
 				}
-				if (string.IsNullOrEmpty(wndTextFileSize.Text.Trim())) {
+				if (!int.TryParse(wndTextFileSize.Text.Trim(), out _)) {
 					MessageBox.Show("Please define file size value.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					e.Cancel = true;
 					return;
