@@ -479,9 +479,9 @@ namespace draranor
                             // can stop
                             // cannot resume
                             // can pause
-                            canStop = true;
-                            canResume = false;
-                            canPause = true;
+                            canStop &= true;
+                            canResume &= false;
+                            canPause &= true;
                         }
                         break;
                     case JobsManager.JobState.RUNNING:
@@ -489,9 +489,9 @@ namespace draranor
                             // can stop
                             // cannot resume
                             // cannot pause
-                            canStop = true;
-                            canResume = false;
-                            canPause = false;
+                            canStop &= true;
+                            canResume &= false;
+                            canPause &= false;
                         }
                         break;
                     case JobsManager.JobState.FINISHED:
@@ -500,9 +500,9 @@ namespace draranor
                             // cannot stop
                             // cannot resume
                             // cannot pause
-                            canStop = false;
-                            canResume = false;
-                            canPause = false;
+                            canStop &= false;
+                            canResume &= false;
+                            canPause &= false;
                         }
                         break;
                     case JobsManager.JobState.PAUSED:
@@ -510,9 +510,9 @@ namespace draranor
                             // can stop
                             // can resume
                             // cannot pause
-                            canStop = true;
-                            canResume = true;
-                            canPause = false;
+                            canStop &= true;
+                            canResume &= true;
+                            canPause &= false;
                         }
                         break;
                 }
