@@ -33,7 +33,9 @@ namespace draranor
             fileop.pFrom = path + '\0' + '\0';
             fileop.fFlags = FOF_ALLOWUNDO | FOF_NOCONFIRMATION;
 
-            SHFileOperation(ref fileop);
+            int result = SHFileOperation(ref fileop);
+            if (result != 0 || fileop.fAnyOperationsAborted)
+                throw new System.IO.IOException(String.Format("Cannot move to Recycle Bin: [{0}], error: [{1}]", path, result));
         }
 
         private const int FO_DELETE = 3;
