@@ -47,12 +47,12 @@ namespace draranor {
                         break;
                     case MatchFilesWhichType.OLDER_NEWER_THAN_DATE:
                         el_type.SetAttribute("older-newer", OlderNewerTypeExt.ToString(rule.Time.OlderNewerType));
-                        el_type.SetAttribute("date", rule.Time.LeftDate.ToShortDateString());
+                        el_type.SetAttribute("date", rule.Time.LeftDate.ToString("s"));
                         break;
                     case MatchFilesWhichType.OLDER_NEWER_BETWEEN:
                         el_type.SetAttribute("are-arent", AreArentTypeExt.ToString(rule.Time.AreArentType));
-                        el_type.SetAttribute("date-left", rule.Time.LeftDate.ToShortDateString());
-                        el_type.SetAttribute("date-right", rule.Time.RightDate.ToShortDateString());
+                        el_type.SetAttribute("date-left", rule.Time.LeftDate.ToString("s"));
+                        el_type.SetAttribute("date-right", rule.Time.RightDate.ToString("s"));
                         break;
                 }
                 el_time.AppendChild(el_type);
