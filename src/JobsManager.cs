@@ -143,6 +143,11 @@ namespace draranor.jobs
         private List<JobItem> jobs = new List<JobItem>();
 
         /// <summary>
+        /// guards the jobs list between the window's thread and the working thread
+        /// </summary>
+        private readonly object jobsLock = new object();
+
+        /// <summary>
         /// working thread
         /// </summary>
         Thread thread;
@@ -271,6 +276,7 @@ namespace draranor.jobs
                         continue;
 
                     JobItem jobItem = null;
+                    lock (jobsLock)
                     foreach (var item in jobs)
                     {
                         if (item.State == JobState.WAITING)
@@ -323,7 +329,8 @@ namespace draranor.jobs
         public void AddJob(RuleDesc rule)
         {
             var ji = new JobItem(rule);
-            jobs.Add(ji);
+            lock (jobsLock)
+                jobs.Add(ji);
             if (OnAddJob != null) 
                 OnAddJob(ji);
         }
@@ -344,6 +351,7 @@ namespace draranor.jobs
         internal void ClearFinishedJobs()
         {
             // clear backw
+            lock (jobsLock)
             for (int i = jobs.Count - 1; i >= 0; --i)
             {
                 var ji = jobs[i];
