@@ -1,6 +1,6 @@
 using System;
-using System.IO;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using draranor.desc;
