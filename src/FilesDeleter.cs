@@ -587,54 +587,54 @@ namespace draranor
             var dtNow = DateTime.Now;
             log.Info("date now: [{0} {1}]", dtNow.ToShortDateString(), dtNow.ToShortTimeString());
 
-            var pom = TimeSpan.MinValue;
+            var age = TimeSpan.MinValue;
 
             switch (time.MatchFilesTimeType)
             {
                 case enums.TimeMatchType.ACCESS_TIME:
                     log.Info("TimeMatchType.ACCESS_TIME");
-                    pom = dtNow - fi.LastAccessTime;
+                    age = dtNow - fi.LastAccessTime;
                     break;
                 case enums.TimeMatchType.CREATION_TIME:
                     log.Info("TimeMatchType.CREATION_TIME");
-                    pom = dtNow - fi.CreationTime;
+                    age = dtNow - fi.CreationTime;
                     break;
                 case enums.TimeMatchType.MODIFICATION_TIME:
                 default:
                     log.Info("TimeMatchType.MODIFICATION_TIME");
-                    pom = dtNow - fi.LastWriteTime;
+                    age = dtNow - fi.LastWriteTime;
                     break;
             }
 
-            int valueToCmp = pom.Days;
+            int valueToCmp = age.Days;
             log.Info("value to cmp: [{0}]", valueToCmp);
 
             switch (time.PeriodType)
             {
                 case enums.PeriodType.SECOND:
                     log.Info("PeriodType.SECOND");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalSeconds));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalSeconds));
                     break;
                 case enums.PeriodType.MINUTE:
                     log.Info("PeriodType.MINUTE");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalMinutes));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalMinutes));
                     break;
                 case enums.PeriodType.HOUR:
                     log.Info("PeriodType.HOUR");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalHours));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalHours));
                     break;
                 case enums.PeriodType.DAY:
                 default:
                     log.Info("PeriodType.DAY");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalDays));
                     break;
                 case enums.PeriodType.MONTH:
                     log.Info("PeriodType.MONTH");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays / 30));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalDays / 30));
                     break;
                 case enums.PeriodType.YEAR:
                     log.Info("PeriodType.YEAR");
-                    valueToCmp = Convert.ToInt32(Math.Truncate(pom.TotalDays / (365)));
+                    valueToCmp = Convert.ToInt32(Math.Truncate(age.TotalDays / 365));
                     break;
             }
             log.Info("value to cmp: [{0}]", valueToCmp);
@@ -656,18 +656,18 @@ namespace draranor
 
         public static string NormalizeZipFile(string input, Boolean dateStamp)
         {
-            string hlp = input.Trim();
+            string name = input.Trim();
             if (dateStamp)
             {
-                hlp = hlp + "-" + DateTime.Now.ToString("yyyyMMddHHmmss");
+                name = name + "-" + DateTime.Now.ToString("yyyyMMddHHmmss");
             }
 
             foreach (var item in Path.GetInvalidFileNameChars())
             {
-                hlp = hlp.Replace(item, '_');
+                name = name.Replace(item, '_');
             }
 
-            return hlp + ".zip";
+            return name + ".zip";
         }
     }
 }
