@@ -37,7 +37,7 @@ namespace draranor {
                 } else {
                     log.Info("only command line");
                     try {
-                        var proceedor = new FilesDeleter(lp.LicenseDesc);
+                        var deleter = new FilesDeleter(lp.LicenseDesc);
                         foreach (RuleDesc rd in settings.Rules) {
                             log.Info("rule name: [{0}]", rd.Name);
                             if (!rd.Active) {
@@ -45,7 +45,7 @@ namespace draranor {
                                 continue;
                             }
                             JobsManager.JobItem ji = new JobsManager.JobItem(rd);
-                            proceedor.Proceed(ji);
+                            deleter.Proceed(ji);
                         }
                     } catch (Exception exc) {
                         log.ErrorException("Error", exc);
@@ -66,17 +66,17 @@ namespace draranor {
             if (!File.Exists(filePath)) {
                 log.Info("file not exists: [{0}]", filePath);
                 log.Info("creating default rule");
-                var RD = new RuleDesc();
-                RD.Name = "Default Startup Sample Rule";
-                RD.Active = false;
-                RD.Filenames.MatchType = enums.FilenamesMatchType.BY_PATTERN;
-                RD.Filenames.Items.Add(new FilenameItemDesc("readme.txt", enums.PatternMatchType.EXACT));
-                RD.Filenames.Items.Add(new FilenameItemDesc("*.zip", enums.PatternMatchType.WILDCARS));
-                RD.Filenames.Items.Add(new FilenameItemDesc("*.pdf", enums.PatternMatchType.WILDCARS));
-                RD.Folders.Add(new FolderDesc(@"C:\(FOLDER_WHICH_NOT_EXISTS)", true, false));
-                RD.Time.PeriodValue = 7;
-                RD.Time.MatchFilesTimeType = enums.TimeMatchType.MODIFICATION_TIME;
-                settings.Rules.Add(RD);
+                var rule = new RuleDesc();
+                rule.Name = "Default Startup Sample Rule";
+                rule.Active = false;
+                rule.Filenames.MatchType = enums.FilenamesMatchType.BY_PATTERN;
+                rule.Filenames.Items.Add(new FilenameItemDesc("readme.txt", enums.PatternMatchType.EXACT));
+                rule.Filenames.Items.Add(new FilenameItemDesc("*.zip", enums.PatternMatchType.WILDCARS));
+                rule.Filenames.Items.Add(new FilenameItemDesc("*.pdf", enums.PatternMatchType.WILDCARS));
+                rule.Folders.Add(new FolderDesc(@"C:\(FOLDER_WHICH_NOT_EXISTS)", true, false));
+                rule.Time.PeriodValue = 7;
+                rule.Time.MatchFilesTimeType = enums.TimeMatchType.MODIFICATION_TIME;
+                settings.Rules.Add(rule);
             }
             return settings;
         }
