@@ -18,8 +18,8 @@ namespace draranor {
 
         public void Proceed() {
             XmlDocument doc = new XmlDocument();
-            XmlElement zenvivo_ia = doc.CreateElement("zenvivo-dfot");
-            zenvivo_ia.SetAttribute("version", version.ToString(2));
+            XmlElement el_root = doc.CreateElement("zenvivo-dfot");
+            el_root.SetAttribute("version", version.ToString(2));
             XmlElement el_rules = doc.CreateElement("rules");
             foreach (RuleDesc rule in settings.Rules) {
                 XmlElement el_rule = doc.CreateElement("rule");
@@ -85,8 +85,8 @@ namespace draranor {
                 el_rule.AppendChild(el_action);
                 el_rules.AppendChild(el_rule);
             }
-            zenvivo_ia.AppendChild(el_rules);
-            doc.AppendChild(zenvivo_ia);
+            el_root.AppendChild(el_rules);
+            doc.AppendChild(el_root);
             doc.Save(path);
         }
     }
