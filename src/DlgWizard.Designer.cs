@@ -566,7 +566,7 @@ namespace draranor {
 			this.wndButtonFilePatternAdd.TabIndex = 4;
 			this.wndButtonFilePatternAdd.Text = "&Add...";
 			this.wndButtonFilePatternAdd.UseVisualStyleBackColor = true;
-			this.wndButtonFilePatternAdd.Click += new System.EventHandler(this.OnButtonAdd_Click);
+			this.wndButtonFilePatternAdd.Click += new System.EventHandler(this.OnButtonFilePatternAdd_Click);
 			// 
 			// wndButtonFilePatternEdit
 			// 
@@ -640,7 +640,7 @@ namespace draranor {
 			this.wndStripAddFilename.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.A)));
 			this.wndStripAddFilename.Size = new System.Drawing.Size(154, 22);
 			this.wndStripAddFilename.Text = "&Add...";
-			this.wndStripAddFilename.Click += new System.EventHandler(this.OnButtonAdd_Click);
+			this.wndStripAddFilename.Click += new System.EventHandler(this.OnButtonFilePatternAdd_Click);
 			// 
 			// wndStripEditFilename
 			// 

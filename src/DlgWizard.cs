@@ -55,27 +55,27 @@ namespace draranor {
 		}
 
 		void OnButtonDirAdd_Click(object sender, EventArgs e) {
-			DlgDirSelect wndDlgTimePick = null;
+			DlgDirSelect dlg = null;
 			try {
-				wndDlgTimePick = new DlgDirSelect();
-				if (wndDlgTimePick.ShowDialog(this) != DialogResult.OK) {
+				dlg = new DlgDirSelect();
+				if (dlg.ShowDialog(this) != DialogResult.OK) {
 					return;
 				}
-				AddNewFolderListItem(wndDlgTimePick.DlgFoldersPaths, wndDlgTimePick.DlgIncludeSubFolders, wndDlgTimePick.DlgDeleteEmptyFolders);
+				AddNewFolderListItem(dlg.DlgFoldersPaths, dlg.DlgIncludeSubFolders, dlg.DlgDeleteEmptyFolders);
 				wndListFolders.Sort();
 			} catch (Exception ex) {
 				log.ErrorException("cannot add directory", ex);
 				MessageBox.Show("Error occured!\n\nCannot add directory.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} finally {
-				if (wndDlgTimePick != null) {
-					wndDlgTimePick.Dispose();
+				if (dlg != null) {
+					dlg.Dispose();
 				}
 			}
 		}
 
 		private void AddNewFolderListItem(string foldersPaths, bool recur, bool empty) {
-			string[] array = foldersPaths.Split(new char[] { ';' });
-			foreach (string path in array) {
+			string[] paths = foldersPaths.Split(new char[] { ';' });
+			foreach (string path in paths) {
 				if (!string.IsNullOrEmpty(path.Trim())) {
 					FolderDesc desc = new FolderDesc(path.Trim(), recur, empty);
 					ListViewItem item = new ListViewItem();
@@ -90,29 +90,29 @@ namespace draranor {
 		}
 
 		void OnButtonDirEdit_Click(object sender, EventArgs e) {
-			DlgDirSelect wndDlgTimePick = null;
+			DlgDirSelect dlg = null;
 			try {
 				if (wndListFolders.SelectedItems.Count != 1) {
 					return;
 				}
 				ListViewItem item = wndListFolders.SelectedItems[0];
 				FolderDesc desc = (FolderDesc) item.Tag;
-				wndDlgTimePick = new DlgDirSelect();
-				wndDlgTimePick.DlgIncludeSubFolders = desc.IncludeSubFolders;
-				wndDlgTimePick.DlgFoldersPaths = desc.Path;
-				wndDlgTimePick.DlgDeleteEmptyFolders = desc.DeleteEmptyFolders;
-				if (wndDlgTimePick.ShowDialog(this) != DialogResult.OK) {
+				dlg = new DlgDirSelect();
+				dlg.DlgIncludeSubFolders = desc.IncludeSubFolders;
+				dlg.DlgFoldersPaths = desc.Path;
+				dlg.DlgDeleteEmptyFolders = desc.DeleteEmptyFolders;
+				if (dlg.ShowDialog(this) != DialogResult.OK) {
 					return;
 				}
 				this.wndListFolders.Items.RemoveAt(wndListFolders.SelectedIndices[0]);
-				AddNewFolderListItem(wndDlgTimePick.DlgFoldersPaths, wndDlgTimePick.DlgIncludeSubFolders, wndDlgTimePick.DlgDeleteEmptyFolders);
+				AddNewFolderListItem(dlg.DlgFoldersPaths, dlg.DlgIncludeSubFolders, dlg.DlgDeleteEmptyFolders);
 				wndListFolders.Sort();
-			} catch (Exception ex2) {
-				log.ErrorException("cannot edit directory", ex2);
+			} catch (Exception ex) {
+				log.ErrorException("cannot edit directory", ex);
 				MessageBox.Show("Error occured!\n\nCannot edit directory.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} finally {
-				if (wndDlgTimePick != null) {
-					wndDlgTimePick.Dispose();
+				if (dlg != null) {
+					dlg.Dispose();
 				}
 			}
 		}
@@ -137,8 +137,8 @@ namespace draranor {
 				for (int i = wndListFolders.SelectedIndices.Count - 1; i >= 0; i--) {
 					this.wndListFolders.Items.RemoveAt(this.wndListFolders.SelectedIndices[i]);
 				}
-			} catch (Exception ex2) {
-				log.ErrorException("cannot remove directory", ex2);
+			} catch (Exception ex) {
+				log.ErrorException("cannot remove directory", ex);
 				MessageBox.Show("Error occured!\n\nCannot remove directory.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -157,7 +157,7 @@ namespace draranor {
 			}
 		}
 
-		void OnButtonAdd_Click(object sender, EventArgs e) {
+		void OnButtonFilePatternAdd_Click(object sender, EventArgs e) {
 			DlgFilenamePattern wnd = null;
 			try {
 				wnd = new DlgFilenamePattern();
@@ -208,8 +208,8 @@ namespace draranor {
 				}
 				wndListFilePattern.Items.RemoveAt(wndListFilePattern.SelectedIndices[0]);
 				AddFilenamePatternItem(wnd.DlgPattern, wnd.DlgMatchType);
-			} catch (Exception ex2) {
-				log.ErrorException("cannot edit filename pattern", ex2);
+			} catch (Exception ex) {
+				log.ErrorException("cannot edit filename pattern", ex);
 				MessageBox.Show("Error occured!\n\nCannot edit filename pattern.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} finally {
 				if (wnd != null) {
@@ -229,8 +229,8 @@ namespace draranor {
 				for (int i = wndListFilePattern.SelectedIndices.Count - 1; i >= 0; i--) {
 					wndListFilePattern.Items.RemoveAt(wndListFilePattern.SelectedIndices[i]);
 				}
-			} catch (Exception ex2) {
-				log.ErrorException("cannot remove filename pattern", ex2);
+			} catch (Exception ex) {
+				log.ErrorException("cannot remove filename pattern", ex);
 				MessageBox.Show("Error occured!\n\nCannot remove filename pattern.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -611,22 +611,22 @@ namespace draranor {
 		}
 
 		void OnButtonDeleteMoveBrowse_Click(object sender, EventArgs e) {
-			FolderBrowserDialog folderBrowserDialog1 = null;
+			FolderBrowserDialog fbd = null;
 			try {
-				folderBrowserDialog1 = new FolderBrowserDialog();
-				folderBrowserDialog1.Description = "Select folder path:";
-				folderBrowserDialog1.ShowNewFolderButton = false;
-				folderBrowserDialog1.SelectedPath = wndTextActionMovePath.Text.Trim();
-				if (folderBrowserDialog1.ShowDialog(this) != DialogResult.OK) {
+				fbd = new FolderBrowserDialog();
+				fbd.Description = "Select folder path:";
+				fbd.ShowNewFolderButton = false;
+				fbd.SelectedPath = wndTextActionMovePath.Text.Trim();
+				if (fbd.ShowDialog(this) != DialogResult.OK) {
 					return;
 				}
-				wndTextActionMovePath.Text = folderBrowserDialog1.SelectedPath;
+				wndTextActionMovePath.Text = fbd.SelectedPath;
 			} catch (Exception ex) {
 				log.ErrorException("cannot browse for directory", ex);
 				MessageBox.Show("Error occured!\n\nCannot browse for directory.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} finally {
-				if (folderBrowserDialog1 != null) {
-					folderBrowserDialog1.Dispose();
+				if (fbd != null) {
+					fbd.Dispose();
 				}
 			}
 		}
@@ -634,8 +634,8 @@ namespace draranor {
 		void OnTextActionZipFilename_TextChanged(object sender, EventArgs e) {
 			try {
 				wndLabelActionPreview.Text = FilesDeleter.NormalizeZipFile(wndTextActionZipFilename.Text, wndCheckActionAppendDate.Checked);
-			} catch (Exception ex2) {
-				log.ErrorException("OnTextActionZipFilename_TextChanged", ex2);
+			} catch (Exception ex) {
+				log.ErrorException("OnTextActionZipFilename_TextChanged", ex);
 			}
 		}
 

@@ -127,7 +127,7 @@ namespace draranor.tests
                     p.DlgMatchType = enums.PatternMatchType.WILDCARS;
                     Ui.Get<Button>(p, "wndButtonOK").PerformClick();
                 });
-                Ui.Call(w, "OnButtonAdd_Click");
+                Ui.Call(w, "OnButtonFilePatternAdd_Click");
                 Ui.Get<TextBox>(w, "wndTextName").Text = "Logs";
                 Ui.Get<Button>(w, "wndButtonOK").PerformClick();
             });
