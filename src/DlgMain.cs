@@ -563,7 +563,7 @@ namespace draranor
             {
                 foreach (ListViewItem item in wndListJobs.SelectedItems)
                 {
-                    jobsManager.OnPauseJob((JobsManager.JobItem)item.Tag);
+                    jobsManager.PauseJob((JobsManager.JobItem)item.Tag);
                 }
             }
             catch (Exception x)
@@ -578,7 +578,7 @@ namespace draranor
             {
                 foreach (ListViewItem item in wndListJobs.SelectedItems)
                 {
-                    jobsManager.OnResumeJob((JobsManager.JobItem)item.Tag);
+                    jobsManager.ResumeJob((JobsManager.JobItem)item.Tag);
                 }
             }
             catch (Exception x)
@@ -686,7 +686,7 @@ namespace draranor
                     {
                         // read report
                         string appPath = DEFS.GetApplicationDirectoryPath();
-                        jobsManager.ReadSettings(appPath, job);
+                        jobsManager.ReadReport(appPath, job);
                     }
                     finally
                     {

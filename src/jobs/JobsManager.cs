@@ -236,7 +236,7 @@ namespace draranor.jobs
         /// </summary>
         /// <param name="appData"></param>
         /// <param name="ji"></param>
-        public void ReadSettings(string appData, JobItem ji)
+        public void ReadReport(string appData, JobItem ji)
         {
             ji.Report = new ResultsDesc();
 
@@ -381,10 +381,10 @@ namespace draranor.jobs
         }
 
         /// <summary>
-        /// on pause job
+        /// pause a waiting job
         /// </summary>
         /// <param name="jobItem"></param>
-        internal void OnPauseJob(JobItem jobItem)
+        internal void PauseJob(JobItem jobItem)
         {
             jobItem.State = JobState.PAUSED;
             if (OnStatusChangeJob != null) 
@@ -395,7 +395,7 @@ namespace draranor.jobs
         /// resume a paused job
         /// </summary>
         /// <param name="jobItem"></param>
-        internal void OnResumeJob(JobItem jobItem)
+        internal void ResumeJob(JobItem jobItem)
         {
             jobItem.State = JobState.WAITING;
             if (OnStatusChangeJob != null) 
