@@ -90,8 +90,8 @@ namespace draranor
 
             string formName = Form.GetType().Name;
 
-            Width = (int) key.GetValue(formName + "_width", (int) Form.Size.Width);
-            Height = (int) key.GetValue(formName + "_height", (int) Form.Size.Height);
+            Width = (int) key.GetValue(formName + "_width", Form.Size.Width);
+            Height = (int) key.GetValue(formName + "_height", Form.Size.Height);
             key.Close();
 
             lockApiCall = true;

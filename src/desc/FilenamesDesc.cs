@@ -1,15 +1,16 @@
+using draranor.enums;
 using System.Collections.Generic;
 namespace draranor.desc
 {
     public class FilenamesDesc
     {
-        public draranor.enums.FilenamesMatchType MatchType { get; set; }
+        public FilenamesMatchType MatchType { get; set; }
 
-        public draranor.enums.CompareType SizeCompare { get; set; }
+        public CompareType SizeCompare { get; set; }
 
         public int SizeValue { get; set; }
 
-        public draranor.enums.FileSizeUnitType SizeUnit { get; set; }
+        public FileSizeUnitType SizeUnit { get; set; }
 
         public List<FilenameItemDesc> Items { get; set; }
 
@@ -21,10 +22,10 @@ namespace draranor.desc
 
         public FilenamesDesc()
         {
-            MatchType = draranor.enums.FilenamesMatchType.ALL_FILES;
+            MatchType = FilenamesMatchType.ALL_FILES;
             Items = new List<FilenameItemDesc>();
-            SizeCompare = draranor.enums.CompareType.GREATER;
-            SizeUnit = draranor.enums.FileSizeUnitType.MB;
+            SizeCompare = CompareType.GREATER;
+            SizeUnit = FileSizeUnitType.MB;
             SizeValue = 5;
             DeleteReadOnly = true;
             DeleteHiddenFiles = true;
@@ -38,7 +39,7 @@ namespace draranor.desc
         {
         }
 
-        public FilenameItemDesc(string pattern, draranor.enums.PatternMatchType match)
+        public FilenameItemDesc(string pattern, PatternMatchType match)
         {
             this.Pattern = pattern;
             this.MatchType = match;
@@ -46,6 +47,6 @@ namespace draranor.desc
 
         public string Pattern { get; set; }
 
-        public draranor.enums.PatternMatchType MatchType { get; set; }
+        public PatternMatchType MatchType { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace draranor.enums
 {
     public class TimeMatchTypeExt
     {
-        public static String ToString(draranor.enums.TimeMatchType input)
+        public static String ToString(TimeMatchType input)
         {
             switch (input)
             {

@@ -20,7 +20,7 @@ namespace draranor.jobs
         /// <summary>
         /// files count column
         /// </summary>
-        private static int COL_FILES_COUNT = 4;
+        private const int COL_FILES_COUNT = 4;
         #endregion
 
         #region Public Attributes

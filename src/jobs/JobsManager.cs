@@ -186,7 +186,7 @@ namespace draranor.jobs
 
             var jobsXmlPath = Path.Combine(appData, "jobs.xml");
             var xml = SerializerToXML.Serialize(jobs);
-            System.IO.File.WriteAllText(jobsXmlPath, xml);
+            File.WriteAllText(jobsXmlPath, xml);
 
             var reportsPath = Path.Combine(appData, "reports");
             if (!Directory.Exists(reportsPath))
