@@ -938,7 +938,7 @@ namespace draranor
             }
             catch (Exception x)
             {
-                log.ErrorException("OnContextSplit_Opening", x);
+                log.ErrorException("OnMenuItemDiagnosticLogging_Click", x);
             }
         }
 
